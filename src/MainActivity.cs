@@ -78,6 +78,7 @@ namespace News_World
 						StartActivity (typeof(NewsActivity));
 						Finish ();
 						Audit audit = new Audit ();
+						audit.OnCreate ();
 						return;
 					}
                 }
@@ -153,6 +154,7 @@ namespace News_World
 			};
 
 			Audit auditEnd = new Audit ();
+			auditEnd.OnCreate ();
 		
 		}
 

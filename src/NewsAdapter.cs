@@ -101,11 +101,10 @@ namespace News_World
 
 			string strLogo = mUtil.GetIconCharacterToDisplay(item.Title);
 
-			// Google builds look up the logo by row position rather than by item number. Custom
-			// links always use the shared "customitemlogo" drawable.
+			// Custom links always use the shared "customitemlogo" drawable.
 			if (myUtils.bIsGoogle && item.Type != "Cust")
 			{
-				resourceId = mUtil.GetItemImageIdentifier(item.Type, position.ToString(), NewsActivity.context.PackageName, NewsActivity.context);
+				resourceId = mUtil.GetItemImageIdentifier(item.Type, item.ItemNumber, NewsActivity.context.PackageName, NewsActivity.context);
 			}
 			else
 			{

@@ -384,6 +384,10 @@ namespace News_World
 			// aapt resource value: 0x7f020044
 			public const int XMLFile1 = 2130837572;
 			
+			public const int favorite = 2130837573;
+			
+			public const int notfavorite = 2130837574;
+			
 			static Drawable()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -553,6 +557,50 @@ namespace News_World
 			
 			public const int wide = 2131296261;
 			
+			public const int AdBrowser = 2131296334;
+			
+			public const int ButtonKartCustLinks = 2131296335;
+			
+			public const int EditTextCustName = 2131296336;
+			
+			public const int EditTextCustURL = 2131296337;
+			
+			public const int buttBlogs = 2131296338;
+			
+			public const int buttFavs = 2131296339;
+			
+			public const int buttMags = 2131296340;
+			
+			public const int buttNews = 2131296341;
+			
+			public const int buttonBack1 = 2131296342;
+			
+			public const int buttonBackX = 2131296343;
+			
+			public const int buttonForwardX = 2131296344;
+			
+			public const int buttonKartAbout = 2131296345;
+			
+			public const int buttonKartOneTouch = 2131296346;
+			
+			public const int buttonLikeX = 2131296347;
+			
+			public const int buttonRefesh = 2131296348;
+			
+			public const int buttonShareX = 2131296349;
+			
+			public const int flagimg = 2131296350;
+			
+			public const int iv1 = 2131296351;
+			
+			public const int nametext = 2131296352;
+			
+			public const int negButton = 2131296353;
+			
+			public const int posButton = 2131296354;
+			
+			public const int webView = 2131296355;
+			
 			static Id()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
@@ -638,12 +686,49 @@ namespace News_World
 			// aapt resource value: 0x7f030012
 			public const int SetOneTouchScreen = 2130903058;
 			
+			public const int BrowserPage = 2130903059;
+			
+			public const int ItemRow = 2130903060;
+			
+			public const int ItemRowG = 2130903061;
+			
+			public const int ItemRowGn = 2130903062;
+			
+			public const int ItemRown = 2130903063;
+			
+			public const int MainScreen = 2130903064;
+			
+			public const int about_screen = 2130903065;
+			
+			public const int custom_item_dialog = 2130903066;
+			
 			static Layout()
 			{
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
 			}
 			
 			private Layout()
+			{
+			}
+		}
+		
+		public partial class Mipmap
+		{
+			
+			public const int square_minus = 2131361792;
+			
+			public const int square_plus = 2131361793;
+			
+			public const int twotone_close = 2131361794;
+			
+			public const int twotone_refresh = 2131361795;
+			
+			static Mipmap()
+			{
+				global::Android.Runtime.ResourceIdManager.UpdateIdValues();
+			}
+			
+			private Mipmap()
 			{
 			}
 		}
@@ -824,6 +909,16 @@ namespace News_World
 			public const int test_banner_ad_unit_id = 2130968612;
 			
 			public const int test_banner_ad_unit_id2 = 2130968613;
+			
+			public const int PrefKeyCustLink = 2130968663;
+			
+			public const int PrefKeyCustLinkCount = 2130968664;
+			
+			public const int PrefKeyCustLinkName = 2130968665;
+			
+			public const int ad_unit_id1 = 2130968666;
+			
+			public const int browser_int_ad = 2130968667;
 			
 			static String()
 			{
