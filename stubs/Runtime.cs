@@ -30,8 +30,6 @@ namespace Android.Runtime
 		public Exception Exception { get; }
 
 		public bool Handled { get; set; }
-
-		public override string ToString() => Exception.ToString();
 	}
 
 	public static class AndroidEnvironment
