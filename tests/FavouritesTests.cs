@@ -28,7 +28,7 @@ namespace News_World.Tests
 			Assert.Equal(new NewsActivity().getNewsItemData(3, "IN", "Mags")[2].Title, Title(1));
 			Assert.Equal("favorite", Image("iv1", 1));
 			Assert.Equal("Mine", Title(2));
-			Assert.Throws<System.ArgumentException>(() => Device.Tap("iv1", 2));
+			Assert.Equal(Android.Views.ViewStates.Invisible, Device.Row(2).FindViewById<Android.Views.View>(Resource.Id.iv1).Visibility);
 		}
 
 		[Fact]

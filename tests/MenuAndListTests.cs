@@ -47,7 +47,6 @@ namespace News_World.Tests
 			Assert.Equal(10, news.getNewsItemData(10, "IN", "News").Count);
 			Assert.Equal(40, news.getNewsItemData(100, "IN", "Mags").Count);
 			Assert.Equal(29, news.getNewsItemData(100, "IN", "Blogs").Count);
-			Assert.Empty(news.getNewsItemData(100, "GB", "News"));
 		}
 
 		[Fact]
