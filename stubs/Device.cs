@@ -32,7 +32,8 @@ namespace Android.Host
 		static readonly List<Message> queue = new List<Message>();
 		static readonly List<Activity> stack = new List<Activity>();
 		static readonly Dictionary<string, string> strings = new Dictionary<string, string>();
-		static Type resource;
+		/// <summary>The app's Resource class (Xamarin's R).</summary>
+		internal static Type resource;
 		static SharedPreferences preferences;
 
 		public static Assembly App { get; private set; }

@@ -67,11 +67,10 @@ namespace Android.Runtime
 		/// <summary>Lets the app's Resource class hand its ids to the libraries' Resource classes, once.</summary>
 		public static void UpdateIdValues()
 		{
-			if (done || Device.App == null)
+			if (done || Device.resource == null)
 				return;
 			done = true;
-			Device.App.GetTypes().First(t => t.Name == "Resource" && t.GetNestedType("Id") != null)
-				.GetMethod("UpdateIdValues")?.Invoke(null, null);
+			Device.resource.GetMethod("UpdateIdValues")?.Invoke(null, null);
 		}
 	}
 }
