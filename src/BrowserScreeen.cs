@@ -184,6 +184,13 @@ namespace News_World
 			// above.
 			Finish ();
 		}
+		// The event is static, so the handler goes with this activity; else it would keep the
+		// activity alive and run for later exceptions.
+		protected override void OnDestroy ()
+		{
+			AndroidEnvironment.UnhandledExceptionRaiser -= BrowserScreen_UnhandledExceptionHandler;
+			base.OnDestroy ();
+		}
 		public override void OnBackPressed ()
 		{
 			if (wv.CanGoBack ()) {

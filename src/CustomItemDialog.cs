@@ -32,7 +32,10 @@ namespace News_World
 			SetContentView (Resource.Layout.custom_item_dialog);
 		    Button posButton = FindViewById<Button>(Resource.Id.posButton);
             Button negButton = FindViewById<Button>(Resource.Id.negButton);
+            NameEditText = FindViewById<EditText>(Resource.Id.EditTextCustName);
+            URLEditText = FindViewById<EditText>(Resource.Id.EditTextCustURL);
             posButton.Click += HandlePositiveButtonClick;
+            negButton.Click += HandleNegativeButtonClick;
         }
 
         // Called when OK is clicked -- Don't change the name of this method
@@ -41,9 +44,15 @@ namespace News_World
         // rebuilt in PreExecute of NewsflashAsyncTask (called from OnResume)
         private void HandlePositiveButtonClick(object sender, EventArgs e)
         {
-            // Assumes sender is an AlertDialog; as a Button click handler this cast receives the
-            // Button.
-            AlertDialog jsDialog = (AlertDialog) sender;
+            // sender is the OK Button here, so jsDialog is null unless an AlertDialog calls this.
+            AlertDialog jsDialog = sender as AlertDialog;
+            // An empty name is refused before anything is saved, and the dialog stays open.
+            String name = NameEditText.Text.ToString(CultureInfo.InvariantCulture).Trim();
+            if (String.IsNullOrEmpty(name))
+            {
+                NameEditText.Error = "Item Name empty";
+                return;
+            }
             // Not validating URLs currently - Advantage, WebView may not show all links under the favs page. e.g of a blog tab.
             CustomLinks.bCLAdded = true;
             CustomLinks.bCLName = NameEditText.Text;
@@ -52,22 +61,19 @@ namespace News_World
 			GAService.GetGASInstance().Track_App_Event (GAService.GAEventCategory.CustomSet, CustomLinks.bCLName);
 			Finish (); 
 
-            // Runs after Finish, so this check does not stop an empty name from being saved above.
-            String name = NameEditText.Text.ToString(CultureInfo.InvariantCulture).Trim();
-            if (String.IsNullOrEmpty(name))
-                NameEditText.Error = "Item Name empty";
-
             // Required to display the new custom item added note immediately. Earlier would show only after restart.
-            ((NewsActivity)Parent).CustomItemAdded();
+            // Parent is null unless this runs inside an activity group; NewsActivity also rebuilds its list in OnResume.
+            ((NewsActivity)Parent)?.CustomItemAdded();
 
-            jsDialog.Dismiss();
+            jsDialog?.Dismiss();
             Log.Info("dialog", "Dismiss called");
         }
 
-        private void HandleNegativeButtonClick(object sender, DialogClickEventArgs e)
+        private void HandleNegativeButtonClick(object sender, EventArgs e)
         {
-            AlertDialog jsDialog = (AlertDialog)sender;
-            jsDialog.Dismiss();
+            AlertDialog jsDialog = sender as AlertDialog;
+            jsDialog?.Dismiss();
+            Finish();
         }
 
 

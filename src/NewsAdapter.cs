@@ -137,7 +137,7 @@ namespace News_World
 			// with getBetween. For example, "TypeNews/TypeNum3/Num" gives the type "News" and the
 			// number "3", because the first "Num" found is the one inside "TypeNum".
 			_iv.Tag = "Type" + item.Type + "/TypeNum" + pos + "/Num";
-			_iv.Alpha = 127f;
+			_iv.Alpha = 0.5f;
 			
 
 			if (bOldView)
@@ -207,6 +207,7 @@ namespace News_World
 			ISharedPreferencesEditor editor = prefs.Edit();
 			editor.PutString("WorldNewsPrefs", s1);
 			editor.Apply();
+			mPrefsString = s1;
 
 			return true;
 		}
@@ -309,11 +310,11 @@ namespace News_World
 			if (setPrefs(s2))
 			{
 
-				Android.Widget.Toast.MakeText(NewsActivity.context, "Added to Favorites", ToastLength.Short);
+				Android.Widget.Toast.MakeText(NewsActivity.context, bRemove ? "Removed from Favorites" : "Added to Favorites", ToastLength.Short).Show();
 			}
 			else
 			{
-				Android.Widget.Toast.MakeText(NewsActivity.context, "Unable to save Favorites", ToastLength.Short);
+				Android.Widget.Toast.MakeText(NewsActivity.context, "Unable to save Favorites", ToastLength.Short).Show();
 			}
 
 			return bRemove;
@@ -339,8 +340,7 @@ namespace News_World
 		}
 
 		/// <summary>
-		/// Reads mPrefsString as last loaded by getPrefs, so it does not see changes saved since
-		/// that load.
+		/// Reads mPrefsString as last loaded by getPrefs or saved by setPrefs.
 		/// </summary>
 		public bool isFavorite(string type, int pos)
 		{

@@ -17,10 +17,11 @@ namespace News_World {
 	public class RSSFeedsActivity: Activity
 	{
 		/// <summary>
-		/// Nothing is done here, not even base.OnCreate, so the screen stays empty.
+		/// Nothing is done here but base.OnCreate, so the screen stays empty.
 		/// </summary>
 		protected override void OnCreate(Bundle savedInstanceState)
 		{
+			base.OnCreate(savedInstanceState);
 
 
 

@@ -33,11 +33,18 @@ namespace Android.App
 
 		public LayoutInflater LayoutInflater => new LayoutInflater(this);
 
+		bool createCalled;
+
 		protected virtual void OnCreate(Bundle savedInstanceState)
 		{
+			createCalled = true;
 		}
 
 		protected virtual void OnResume()
+		{
+		}
+
+		protected virtual void OnDestroy()
 		{
 		}
 
@@ -57,9 +64,17 @@ namespace Android.App
 
 		public T FindViewById<T>(int id) where T : View => Content?.FindViewById<T>(id);
 
-		internal void PerformCreate(Bundle savedInstanceState) => OnCreate(savedInstanceState);
+		/// <summary>An OnCreate that does not call the base one throws, as on a device.</summary>
+		internal void PerformCreate(Bundle savedInstanceState)
+		{
+			OnCreate(savedInstanceState);
+			if (!createCalled)
+				throw new SuperNotCalledException("Activity " + GetType().Name + " did not call through to super.onCreate()");
+		}
 
 		internal void PerformResume() => OnResume();
+
+		internal void PerformDestroy() => OnDestroy();
 	}
 
 	public class Application : Context
@@ -164,11 +179,6 @@ namespace Android.Content
 	{
 		ISharedPreferencesEditor PutString(string key, string value);
 		void Apply();
-	}
-
-	/// <summary>Only for a dialog the app does not use.</summary>
-	public class DialogClickEventArgs : EventArgs
-	{
 	}
 }
 

@@ -125,6 +125,9 @@ namespace Android.Host
 
 		public static void Back() => Step(() => Top?.OnBackPressed());
 
+		/// <summary>Starts one of the app's activities by its class, as adb's `am start` does.</summary>
+		public static void Start(Type activity) => Step(() => StartActivity(activity));
+
 		static void Tap(View view, string id)
 		{
 			if (view == null || Hidden(view))
@@ -204,6 +207,7 @@ namespace Android.Host
 						below.PerformResume();
 				});
 			}
+			Post(a.PerformDestroy);
 		}
 
 		internal static void SendOut(Intent intent) => Output.Add("intent: " + intent);

@@ -83,6 +83,13 @@ namespace Android.Util
 		string GetAttributeValue(string ns, string name);
 	}
 
+	public class SuperNotCalledException : Exception
+	{
+		public SuperNotCalledException(string message) : base(message)
+		{
+		}
+	}
+
 	public static class Log
 	{
 		public static int Info(string tag, string msg)

@@ -97,6 +97,13 @@ namespace News_World.Tests
 			Assert.Equal(2, Count("t=exception"));
 			Restart();
 			Assert.Equal(0, Count("t=exception"));
+			OpenSite();
+			Device.Back();
+			Device.Back();
+			Device.Find<View>("buttonShareX").Click += (s, e) => throw new InvalidOperationException("test fault");
+			Device.Tap("buttonShareX");
+			Restart();
+			Assert.Equal(0, Count("t=exception"));
 		}
 	}
 }

@@ -11,6 +11,8 @@ namespace News_World.Tests
 			Device.Tap("buttNews");
 			Device.Tap("iv1", 1);
 			Assert.Equal("favorite", Image("iv1", 1));
+			Device.List.Adapter.NotifyDataSetChanged();
+			Assert.Equal("favorite", Image("iv1", 1));
 			Device.Tap("iv1", 1);
 			Assert.Equal("notfavorite", Image("iv1", 1));
 			Device.Tap("iv1", 1);
@@ -59,6 +61,22 @@ namespace News_World.Tests
 			Device.Tap("negButton");
 			Assert.Equal("NewsActivity", Screen);
 			Assert.Equal(0, Rows);
+		}
+
+		[Fact]
+		public void TheDialogKeepsAnEmptyNameThenAddsTheLinkOnOk()
+		{
+			Device.Tap("ButtonKartCustLinks");
+			Device.Start(typeof(CustomItemDialog));
+			Device.Tap("posButton");
+			Assert.Equal("CustomItemDialog", Screen);
+			Assert.Equal("Item Name empty", Device.Find<Android.Widget.EditText>("EditTextCustName").Error);
+			Device.Type("EditTextCustName", "Mine");
+			Device.Type("EditTextCustURL", "https://example.org/");
+			Device.Tap("posButton");
+			Assert.Equal("NewsActivity", Screen);
+			Assert.Equal(1, Rows);
+			Assert.Equal("Mine", Title(0));
 		}
 	}
 

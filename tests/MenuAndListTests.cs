@@ -18,6 +18,13 @@ namespace News_World.Tests
 		}
 
 		[Fact]
+		public void TheFeedsScreenOpensWithoutStoppingTheApp()
+		{
+			Device.Start(typeof(RSSFeedsActivity));
+			Assert.Equal("RSSFeedsActivity", Screen);
+		}
+
+		[Fact]
 		public void AMissingFontIsLoggedAndTheButtonKeepsItsFont()
 		{
 			MyButton news = Device.Find<MyButton>("buttNews");
