@@ -171,7 +171,7 @@ namespace News_World
 
 			};
 			
-			mu.l ("Done OnCreate");
+			mu.LogInfo ("Done OnCreate");
 		}
 		// custom exception handling
 		void BrowserScreen_UnhandledExceptionHandler(object sender, RaiseThrowableEventArgs e)

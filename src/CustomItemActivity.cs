@@ -42,9 +42,9 @@ namespace News_World
                 // These statics carry the new link to other screens; the saved preference entry is
                 // written by AddCustomItem.
                 CustomLinks.bCLAdded = true;
-                CustomLinks.bCLName = NameEditText.Text;
-                CustomLinks.bCLURL = URLEditText.Text;
-                cl.AddCustomItem(CustomLinks.bCLName, CustomLinks.bCLURL);
+                CustomLinks.sCLName = NameEditText.Text;
+                CustomLinks.sCLURL = URLEditText.Text;
+                cl.AddCustomItem(CustomLinks.sCLName, CustomLinks.sCLURL);
                 Finish();
             }
             else

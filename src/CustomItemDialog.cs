@@ -55,10 +55,10 @@ namespace News_World
             }
             // Not validating URLs currently - Advantage, WebView may not show all links under the favs page. e.g of a blog tab.
             CustomLinks.bCLAdded = true;
-            CustomLinks.bCLName = NameEditText.Text;
-            CustomLinks.bCLURL = URLEditText.Text;
+            CustomLinks.sCLName = NameEditText.Text;
+            CustomLinks.sCLURL = URLEditText.Text;
 			cl.AddCustomItem (NameEditText.Text,  URLEditText.Text);
-			GAService.GetGASInstance().Track_App_Event (GAService.GAEventCategory.CustomSet, CustomLinks.bCLName);
+			GAService.GetGASInstance().Track_App_Event (GAService.GAEventCategory.CustomSet, CustomLinks.sCLName);
 			Finish (); 
 
             // Required to display the new custom item added note immediately. Earlier would show only after restart.

@@ -10,8 +10,8 @@ namespace News_World
     class CustomLinks
     {
         public static bool bCLAdded = false;
-        public static string bCLName;
-        public static string bCLURL = "";
+        public static string sCLName;
+        public static string sCLURL = "";
         /// <summary>
         /// Static, so every instance's constructor overwrites the context all instances use.
         /// </summary>

@@ -39,7 +39,7 @@ namespace News_World
 			get { return items.Count; }
 		}
 
-		public override View GetView(int position, View View, ViewGroup parent)
+		public override View GetView(int position, View convertView, ViewGroup parent)
 		{
 			var item = items[position];
 			clickItem = item;
@@ -47,7 +47,7 @@ namespace News_World
 			string sPt = myUtils.BrowserPageType;
 			bool bOldView = false;
 
-			var view = View; // re-use an existing view, if one is available.
+			var view = convertView; // re-use an existing view, if one is available.
 
 			if (view == null)
 			{       // otherwise create a new one. 
@@ -344,7 +344,7 @@ namespace News_World
 		/// </summary>
 		public bool isFavorite(string type, int pos)
 		{
-			bool bRemove = false;
+			bool bFavorite = false;
 			string[] arrays = new string[0];
 			switch (type)
 			{
@@ -364,11 +364,11 @@ namespace News_World
 			{
 				if (st2 == pos.ToString())
 				{
-					bRemove = true;
+					bFavorite = true;
 					break;
 				}
 			}
-			return bRemove;
+			return bFavorite;
 		}
 	}
 

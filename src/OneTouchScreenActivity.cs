@@ -30,9 +30,9 @@ namespace News_World
             TextView selLabel = FindViewById<TextView>(Resource.Id.OneTouchSelLabel);
             selLabel.Text += myUtils.GetOneTouchScreenToDisplay();
 
-            ImageButton buttonCustom = FindViewById<ImageButton>(Resource.Id.buttonOneTouchSet);
+            ImageButton buttonSet = FindViewById<ImageButton>(Resource.Id.buttonOneTouchSet);
 
-            buttonCustom.Click += (c, e) =>
+            buttonSet.Click += (c, e) =>
             {
                 // Static flag raised before the selection screen starts, so it is set when that
                 // screen opens.

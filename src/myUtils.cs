@@ -129,7 +129,7 @@ namespace News_World
 			Toast.MakeText(context1, text, ToastLength.Long).Show();
 		}
 
-		public void l(string text)
+		public void LogInfo(string text)
 		{
 			Log.Info(Tag, text);
 		}
