@@ -83,8 +83,7 @@ namespace News_World
 			// Start loading the ad in the background.
 			mAdView.LoadAd(adRequest);
 
-			WebView WebView1 = null;
-			WebView1 = FindViewById<WebView>(Resource.Id.webView);
+			WebView WebView1 = FindViewById<WebView>(Resource.Id.webView);
 			WebView1.Settings.DefaultTextEncodingName = "utf-8";
 			WebView1.Settings.JavaScriptEnabled = true;
 

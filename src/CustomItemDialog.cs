@@ -22,8 +22,7 @@ namespace News_World
 
         public static CustomItemDialog NewInstance()
         {
-            var frag = new CustomItemDialog{};
-            return frag;
+            return new CustomItemDialog();
         }
 
        protected override void OnCreate (Bundle savedInstanceState)
@@ -47,7 +46,7 @@ namespace News_World
             // sender is the OK Button here, so jsDialog is null unless an AlertDialog calls this.
             AlertDialog jsDialog = sender as AlertDialog;
             // An empty name is refused before anything is saved, and the dialog stays open.
-            String name = NameEditText.Text.ToString(CultureInfo.InvariantCulture).Trim();
+            String name = NameEditText.Text.Trim();
             if (String.IsNullOrEmpty(name))
             {
                 NameEditText.Error = "Item Name empty";

@@ -53,8 +53,7 @@ namespace News_World
 
 		public NewsItem GetSingleCustomItem(int pos)
 		{
-			bool bApproved = true;
-			NewsItem ni = new NewsItem ();;
+			NewsItem ni = new NewsItem ();
 
 			// get single custom item name and URL
 			String key1 = ctt.GetString (Resource.String.PrefKeyCustLink) + pos;
@@ -86,16 +85,13 @@ namespace News_World
 		public Boolean UpdateCustomItemAtPos(string name, string url, int pos)
 		{
 			
-			int cnt = pos;
 			Boolean bApproved = true;
 			if (pos < 0) {
 				return bApproved;
 			}
-			string key1 = name + cnt;
-			string key2 = url + cnt;
 
-			mUtil.SetPrefSetting (ctt, ctt.GetString (Resource.String.PrefKeyCustLink) + cnt, name);
-			mUtil.SetPrefSetting (ctt, ctt.GetString (Resource.String.PrefKeyCustLinkName) + cnt, url);
+			mUtil.SetPrefSetting (ctt, ctt.GetString (Resource.String.PrefKeyCustLink) + pos, name);
+			mUtil.SetPrefSetting (ctt, ctt.GetString (Resource.String.PrefKeyCustLinkName) + pos, url);
 			return bApproved;
 
 		}

@@ -31,7 +31,6 @@ namespace News_World
 			base.OnCreate(bundle);
             // Removes title bar from UltraPages, however onBackPressed handled.
             RequestWindowFeature(WindowFeatures.NoTitle);
-			RequestWindowFeature(WindowFeatures.NoTitle);
 			GAService.GetGASInstance ().Initialize (this);
 
 			// fresh run - fresh start

@@ -44,7 +44,6 @@ namespace News_World
 			var item = items[position];
 			clickItem = item;
 
-			string sPt = myUtils.BrowserPageType;
 			bool bOldView = false;
 
 			var view = convertView; // re-use an existing view, if one is available.
@@ -157,14 +156,12 @@ namespace News_World
 			NewsActivity nwa = new NewsActivity();
 			ImageView iv = (ImageView)sender;
 			string checkData = (string)iv.Tag;
-			string s1 = "";
 			string type = myFavs.getBetween(checkData,"Type","/Type");
-			s1 = myFavs.getBetween(checkData, "Num", "/Num");
+			string s1 = myFavs.getBetween(checkData, "Num", "/Num");
 			int pos;
 			int.TryParse(s1, out pos);
 			if (type == "Cust")
 			{
-				myUtils util = new myUtils();
 				CustomLinks clink = new CustomLinks();
 				clink.RemoveCustomItem(pos);
 				// The list is reloaded after the removal so the row indices match the stored
@@ -239,14 +236,13 @@ namespace News_World
 		public string[] getPrefsAsArray(string type)
 		{
 			var s2 = mPrefsString;
-			string[] arr = new string[0];
 			if (s2.Contains(type + ":"))
 			{
 				s2 = getBetween(s2, type + ":", "/" + type);
 				string[] arrays = s2.Split(",".ToCharArray());
 				return arrays;
 			}
-			return arr;
+			return new string[0];
 		}
 
 		/// <summary>
@@ -258,19 +254,6 @@ namespace News_World
 			List<string> aList = new List<string>();
 			bool bRemove = false;
 			getPrefs(NewsActivity.context);
-			string[] arrays = new string[0];
-			switch (type)
-			{
-				case "News":
-					arrays = mNewsPrefs;
-					break;
-				case "Mags":
-					arrays = mMagsPrefs;
-					break;
-				case "Blogs":
-					arrays = mBlogPrefs;
-					break;
-			}
 			string s2 = getBetween(mPrefsString, type + ":", "/" + type);
 			string[] arrays1 = s2.Split(",".ToCharArray());
 			for (int i = 0; i < arrays1.Length; i++)
@@ -345,19 +328,6 @@ namespace News_World
 		public bool isFavorite(string type, int pos)
 		{
 			bool bFavorite = false;
-			string[] arrays = new string[0];
-			switch (type)
-			{
-				case "News":
-					arrays = mNewsPrefs;
-					break;
-				case "Mags":
-					arrays = mMagsPrefs;
-					break;
-				case "Blogs":
-					arrays = mBlogPrefs;
-					break;
-			}
 			string s2 = getBetween(mPrefsString, type + ":", "/" + type);
 			string[] arrays1 = s2.Split(",".ToCharArray());
 			foreach (string st2 in arrays1)
