@@ -30,9 +30,9 @@ namespace News_World
 
         public MyButton(Context context, IAttributeSet attrs, int defStyle) : base(context, attrs, defStyle)
         {
-            // The first attribute of CustomFonts is read as an asset path for the font.
+            // The customFont attribute is read as an asset path for the font.
             var ta = context.ObtainStyledAttributes(attrs, Resource.Styleable.CustomFonts);
-            var asset = ta.GetString(0);
+            var asset = ta.GetString(Resource.Styleable.CustomFonts_customFont);
             SetCustomFont(asset);
 
             ta.Recycle();
