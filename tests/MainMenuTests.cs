@@ -5,7 +5,7 @@ using Xunit;
 
 namespace News_World.Tests
 {
-	public class MenuJobsTests : AppTest
+	public class MainMenuTests : AppTest
 	{
 		[Fact]
 		public void OneTouchOpensItsListAtTheNextFreshStartUntilCleared()
