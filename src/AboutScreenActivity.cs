@@ -39,18 +39,18 @@ namespace News_World
 				// The first argument to getPlayStoreLink is passed as it stands; the link is built
 				// from the running PackageName, so renaming the package changes the shared link.
 				string sl = "News Ultra - world top newspapers, magazines, blogs. Download from Play Store -" + mu.getPlayStoreLink("asdf",PackageName);
-				var dt = new Intent (Android.Content.Intent.ActionSend);
-				dt.SetType ("text/plain");
-				dt.PutExtra (Android.Content.Intent.ExtraSubject, "News Ultra (Newspapers, magazines, blogs from round the world. Google Store Download..)");
-				dt.PutExtra (Android.Content.Intent.ExtraText, sl);
-				StartActivity (Intent.CreateChooser (dt, "Share via"));
+				var shareIntent = new Intent (Android.Content.Intent.ActionSend);
+				shareIntent.SetType ("text/plain");
+				shareIntent.PutExtra (Android.Content.Intent.ExtraSubject, "News Ultra (Newspapers, magazines, blogs from round the world. Google Store Download..)");
+				shareIntent.PutExtra (Android.Content.Intent.ExtraText, sl);
+				StartActivity (Intent.CreateChooser (shareIntent, "Share via"));
 			};
 			ImageView buttonLike = FindViewById<ImageView> (Resource.Id.buttonLikeX);
 			buttonLike.Click += (object c, EventArgs e) => {
 				// Opens the store link with ACTION_VIEW, so the system picks the store app or a
 				// browser to handle it.
-				var ds = new Intent (Intent.ActionView, Android.Net.Uri.Parse (mu.getPlayStoreLink("asdf",PackageName)));
-				StartActivity (ds);
+				var storeIntent = new Intent (Intent.ActionView, Android.Net.Uri.Parse (mu.getPlayStoreLink("asdf",PackageName)));
+				StartActivity (storeIntent);
 			};
 		}
 }

@@ -146,12 +146,12 @@ namespace News_World
 			ImageView buttonShare = FindViewById<ImageView> (Resource.Id.buttonShareX);
 			buttonShare.Click += (object c, EventArgs e) => {
 				string sl = WebView1.Url + " - shared via News Ultra free android app. Get it here - " + mu.getPlayStoreLink("asdf", PackageName);
-				var dt = new Intent (Android.Content.Intent.ActionSend);
-				dt.SetType ("text/plain");
-				dt.PutExtra (Android.Content.Intent.ExtraText, sl);
+				var shareIntent = new Intent (Android.Content.Intent.ActionSend);
+				shareIntent.SetType ("text/plain");
+				shareIntent.PutExtra (Android.Content.Intent.ExtraText, sl);
 				// track page share
 				GAService.GetGASInstance ().Track_App_Event (GAService.GAEventCategory.SharePage,  WebView1.Url);
-				StartActivity (Intent.CreateChooser (dt, "Share via"));
+				StartActivity (Intent.CreateChooser (shareIntent, "Share via"));
 			};
 			// Text size increase/decrease button
 			ImageView buttonTextSize = FindViewById<ImageView> (Resource.Id.buttonTextSize);

@@ -120,18 +120,18 @@ namespace News_World
             ImageView buttonShare = FindViewById<ImageView>(Resource.Id.buttonShareX);
 			buttonShare.Click += (object c, EventArgs e) => {
 				string s = "News Ultra - world top newspapers, magazines, blogs. Download from the App Store -" + myUtils.getPlayStoreLink("asdf", PackageName);
-                var dt = new Intent(Android.Content.Intent.ActionSend);
-                dt.SetType("text/plain");
-                dt.PutExtra(Android.Content.Intent.ExtraSubject, "News Ultra (Newspapers, Magazines, Blogs from round the world.)");
-                dt.PutExtra(Android.Content.Intent.ExtraText, s);
-                StartActivity(Intent.CreateChooser(dt, "Share via"));
+                var shareIntent = new Intent(Android.Content.Intent.ActionSend);
+                shareIntent.SetType("text/plain");
+                shareIntent.PutExtra(Android.Content.Intent.ExtraSubject, "News Ultra (Newspapers, Magazines, Blogs from round the world.)");
+                shareIntent.PutExtra(Android.Content.Intent.ExtraText, s);
+                StartActivity(Intent.CreateChooser(shareIntent, "Share via"));
 				GAService.GetGASInstance ().Track_App_Event (GAService.GAEventCategory.ShareApp, GAService.GAEventCategory.ShareApp);
             };
             ImageView buttonLike = FindViewById<ImageView>(Resource.Id.buttonLikeX);
 
 			buttonLike.Click += (object c, EventArgs e) => {
-				var ds = new Intent(Intent.ActionView, Android.Net.Uri.Parse(myUtils.getPlayStoreLink("asdf", PackageName)));
-                StartActivity(ds);
+				var storeIntent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(myUtils.getPlayStoreLink("asdf", PackageName)));
+                StartActivity(storeIntent);
 				GAService.GetGASInstance().Track_App_Event(GAService.GAEventCategory.LikeUs, GAService.GAEventCategory.LikeUs);
 			};
 

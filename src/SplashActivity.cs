@@ -14,8 +14,8 @@ namespace News_World
             base.OnCreate(savedInstanceState);
             // The instance is never started as an activity; only getNewsItemData is used, so the
             // list is filled before the menu opens.
-            NewsActivity d = new NewsActivity(); // need to call this because it setup the properties list
-            d.getNewsItemData(100, "IN", "News");
+            NewsActivity newsActivity = new NewsActivity(); // need to call this because it setup the properties list
+            newsActivity.getNewsItemData(100, "IN", "News");
             WebView wv = new WebView(this);
 
             // NoHistory on this activity keeps it off the back stack, and Finish closes it at
